@@ -1,0 +1,66 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Provider;
+using Android.Telephony;
+using XamarinValidator.Helpers;
+using Java.Util;
+
+namespace XamarinValidator.Droid
+{
+    public class AndroidDevice : IDevice
+    {
+        public string GetIdentifier()
+        {
+            string serial;
+
+            // On API 29 and above a new random UUID is returned on every call, so the value is not
+            // stable across calls.
+            if ((int)Build.VERSION.SdkInt >= 29) // VERSION_CODES.Q
+            {
+                serial = UUID.RandomUUID().ToString().ToUpper();
+            }
+            else
+            {
+                string imei = string.Empty;
+                // Fallback used when there is no telephony service or it reports no SIM serial.
+                string simserial = "123456789012345";
+                TelephonyManager telephonyManager = (TelephonyManager)Application.Context.ApplicationContext
+                    .GetSystemService(Context.TelephonyService);
+                if (telephonyManager != null)
+                {
+                    if (!string.IsNullOrEmpty(telephonyManager.GetImei(0)))
+                    {
+                        imei = telephonyManager.GetImei(0);
+                    }
+                    if (!string.IsNullOrEmpty(telephonyManager.SimSerialNumber))
+                    {
+                        simserial = telephonyManager.SimSerialNumber;
+                    }
+                }
+                // Below API 29 the UUID is built from the hash codes of the Android ID, the IMEI
+                // and the SIM serial. The IMEI hash fills the upper 32 bits of the low half and
+                // the SIM serial hash is ORed into it.
+                string androidId = Settings.Secure.GetString(Application.Context.ApplicationContext.ContentResolver,
+                    Settings.Secure.AndroidId);
+                // A negative SIM serial hash sign-extends when widened, so it sets the upper 32
+                // bits as well.
+                UUID deviceUuid = new UUID(androidId.GetHashCode(), (long)imei.GetHashCode() << 32 | simserial.GetHashCode());
+                serial = deviceUuid.ToString().ToUpper();
+            }
+
+            return serial;
+        }
+
+        string IDevice.GetName()
+        {
+            string model = Plugin.DeviceInfo.CrossDeviceInfo.Current.Model;
+            string system = Plugin.DeviceInfo.CrossDeviceInfo.Current.Platform.ToString();
+            string version = Plugin.DeviceInfo.CrossDeviceInfo.Current.Version;
+
+            // Format is "model - platform version".
+            return model + " - " + system + " " + version;
+        }
+    }
+}
