@@ -719,3 +719,117 @@ public class ManagementClient : System.ServiceModel.ClientBase<IManagement>, IMa
         }
     }
 }
+
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+public partial class ValidateTicketCodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    public ValidateTicketCodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public selvoRo.Core.Tickets.Models.Transfer.TicketCodeValidationResult Result {
+        get {
+            base.RaiseExceptionIfNecessary();
+            return ((selvoRo.Core.Tickets.Models.Transfer.TicketCodeValidationResult)(this.results[0]));
+        }
+    }
+}
+
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+public partial class SystemVersionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    public SystemVersionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public string Result {
+        get {
+            base.RaiseExceptionIfNecessary();
+            return ((string)(this.results[0]));
+        }
+    }
+}
+
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+public partial class GetTaxCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    public GetTaxCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public selvoRo.ServiceContract.Tickets.Models.TransferTax Result {
+        get {
+            base.RaiseExceptionIfNecessary();
+            return ((selvoRo.ServiceContract.Tickets.Models.TransferTax)(this.results[0]));
+        }
+    }
+}
+
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+public partial class GetPerformancesForDeviceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    public GetPerformancesForDeviceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public selvoRo.Core.Tickets.Models.Transfer.SmartDevicePerformance[] Result {
+        get {
+            base.RaiseExceptionIfNecessary();
+            return ((selvoRo.Core.Tickets.Models.Transfer.SmartDevicePerformance[])(this.results[0]));
+        }
+    }
+}
+
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+public partial class GetSeatAllocationsForDeviceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    public GetSeatAllocationsForDeviceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public selvoRo.Core.Tickets.Models.Transfer.SmartDeviceSeatAllocation[] Result {
+        get {
+            base.RaiseExceptionIfNecessary();
+            return ((selvoRo.Core.Tickets.Models.Transfer.SmartDeviceSeatAllocation[])(this.results[0]));
+        }
+    }
+}
+
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+public partial class ValidateSeatAllocationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    public ValidateSeatAllocationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public selvoRo.Core.Tickets.Models.Transfer.SmartDeviceValidationState Result {
+        get {
+            base.RaiseExceptionIfNecessary();
+            return ((selvoRo.Core.Tickets.Models.Transfer.SmartDeviceValidationState)(this.results[0]));
+        }
+    }
+}

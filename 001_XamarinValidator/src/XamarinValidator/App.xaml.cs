@@ -1,3 +1,4 @@
+using System;
 using XamarinValidator.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -32,6 +33,14 @@ namespace XamarinValidator
             }
 
             MainPage = new NavigationPage(new XamarinValidatorPage(deviceNameChanged));
+        }
+
+        /// <summary>
+        /// Shows an error of the services to the user over the main page.
+        /// </summary>
+        public void HandleError(Exception exception)
+        {
+            Device.BeginInvokeOnMainThread(async () => await MainPage.DisplayAlert("Fehler", exception.Message, "Ok"));
         }
 
         protected override void OnStart()

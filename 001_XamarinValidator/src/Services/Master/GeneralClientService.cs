@@ -1,4 +1,4 @@
-using ixdefen;
+using XamarinValidator;
 using System;
 using System.Net;
 using System.Net.Security;

@@ -1,10 +1,7 @@
 using System;
 using System.ServiceModel;
 using selvoRo.ServiceContract.Tickets.Models;
-using selvoRo.ServiceContract.MasterServer;
-using selvoRo.Core.Extensions;
 using XamarinValidator.Helpers;
-using selvoRo.Core.Master.Models.Transfer;
 using selvoRo.Core.Master.Models;
 using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;

@@ -9,7 +9,7 @@ using XamarinValidator.Services;
 using Rg.Plugins.Popup.Extensions;
 using selvoRo.Core.Tickets.Models.Transfer;
 using ixdefen.Views.ValidateTicketViews;
-using selvoRo.Core.Tickets.Models;
+using TransferModels = selvoRo.Core.Tickets.Models.TransferModels;
 using System.ServiceModel;
 using Microsoft.AppCenter.Analytics;
 

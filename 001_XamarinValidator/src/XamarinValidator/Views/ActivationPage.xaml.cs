@@ -3,7 +3,6 @@ using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Services;
 using System;
 using Xamarin.Forms;
-using XamarinValidator.Assist;
 using XamarinValidator.Helpers;
 using Xamarin.Essentials;
 using System.Threading.Tasks;

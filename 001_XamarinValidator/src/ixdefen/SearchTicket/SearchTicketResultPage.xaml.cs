@@ -3,7 +3,6 @@ using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using schemas.datacontract.org._2019._07.selvoRo.Core.Master.Models;
 using Services.Master;
-using Settings;
 using Xamarin.Forms;
 
 namespace ixdefen.SearchTicket

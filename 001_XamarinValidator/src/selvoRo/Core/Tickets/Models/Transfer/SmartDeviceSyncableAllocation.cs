@@ -1,0 +1,19 @@
+namespace selvoRo.Core.Tickets.Models.Transfer
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SmartDeviceSyncableAllocation", Namespace="http://schemas.datacontract.org/2004/07/selvoRo.Core.Tickets.Models.Transfer")]
+    public class SmartDeviceSyncableAllocation : object, System.Runtime.Serialization.IExtensibleDataObject {
+        
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+    }
+}
