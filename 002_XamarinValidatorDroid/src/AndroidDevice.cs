@@ -3,9 +3,12 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Provider;
+using Settings = Android.Provider.Settings;
 using Android.Telephony;
 using XamarinValidator.Helpers;
 using Java.Util;
+
+[assembly: Xamarin.Forms.Dependency(typeof(XamarinValidator.Droid.AndroidDevice))]
 
 namespace XamarinValidator.Droid
 {

@@ -2,6 +2,9 @@ using System;
 using Android.App;
 using Android.Content.Res;
 using Android.Media;
+using XamarinValidator.Helpers;
+
+[assembly: Xamarin.Forms.Dependency(typeof(XamarinValidator.Droid.AudioManager))]
 
 namespace XamarinValidator.Droid
 {
@@ -9,7 +12,7 @@ namespace XamarinValidator.Droid
     /// Plays bundled asset sounds through one MediaPlayer that is replaced on each play and after
     /// each completion.
     /// </summary>
-    public class AudioManager
+    public class AudioManager : ISound
     {
         protected MediaPlayer player;
         AssetManager assets;
@@ -21,7 +24,7 @@ namespace XamarinValidator.Droid
             assets = Android.App.Application.Context.Assets;
         }
 
-        public void PlaySound(String filePath)
+        public void playSound(String filePath)
         {
             try
             {

@@ -4,7 +4,6 @@ using Android.Content.PM;
 using Android.Content;
 using Android.OS;
 using Android.Util;
-using Android.Widget;
 using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;

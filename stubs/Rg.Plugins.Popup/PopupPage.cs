@@ -88,6 +88,11 @@ namespace Rg.Plugins.Popup.Services
             page.SendDisappearing();
         }
 
+        internal static void Clear()
+        {
+            lock (stack) stack.Clear();
+        }
+
         public static async Task PopAllAsync()
         {
             foreach (var page in PopupStack.Reverse())
@@ -112,9 +117,10 @@ namespace Rg.Plugins.Popup
 {
     public static class Popup
     {
-        public static void Init(object context)
-        {
-        }
+        /// <summary>
+        /// A new start of the app has no popup open.
+        /// </summary>
+        public static void Init(object context) => PopupNavigation.Clear();
 
         /// <summary>
         /// The top popup gets the back press; it closes when its handler returns true. Without a
