@@ -90,7 +90,9 @@ namespace XamarinValidator.ConnectTicketserverViews
             Locked = false;
             try
             {
-                if (a.Error is EndpointNotFoundException)
+                // On .NET a refused connection comes as a CommunicationException around the
+                // HttpRequestException, not as EndpointNotFoundException.
+                if (a.Error is EndpointNotFoundException || a.Error?.InnerException is System.Net.Http.HttpRequestException)
                 {
                     showError("Fehler", "Die Liste der verfügbaren Ticketserver konnte nicht geladen werden.\n Bitte stellen Sie sicher, dass Sie den korrekten Code gescannt haben und eine Verbindung zum Internet besteht.", "Ok", a.Error);
 
