@@ -417,10 +417,15 @@ namespace Android.App
         });
 
         /// <summary>
-        /// A fresh start of the phone: no activity, the launcher not yet run.
+        /// A fresh start of the phone: the activities are stopped and destroyed, none is left.
         /// </summary>
         public static void Reset() => Looper.Invoke(() =>
         {
+            var top = left ? null : stack.LastOrDefault();
+            top?.OnPause();
+            top?.OnStop();
+            foreach (var activity in Enumerable.Reverse(stack.ToList()))
+                activity.OnDestroy();
             stack.Clear();
             left = false;
             return 0;

@@ -214,7 +214,10 @@ namespace Xamarin.Forms.Platform.Android
         internal static void RegisterRenderers()
         {
             foreach (var alert in Alerts)
-                alert.SetResult(false);     // a new start shows none of the old alerts
+                alert.SetResult(false);     // a new start shows none of the old alerts and renderers
+            foreach (var renderer in renderers.Values.ToList())
+                renderer.Dispose();
+            renderers.Clear();
             lock (rendererTypes)
             {
                 if (rendererTypes.Count > 0)
