@@ -227,7 +227,7 @@ namespace Xamarin.Forms.Platform.Android
                 MessagingCenter.Subscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName, (page, args) =>
                 {
                     lock (alerts) alerts.Add(args);
-                    args.Result.Task.ContinueWith(_ => { lock (alerts) alerts.Remove(args); });
+                    args.Result.Task.ContinueWith(_ => { lock (alerts) alerts.Remove(args); }, TaskContinuationOptions.ExecuteSynchronously);
                 });
                 PopupNavigation.Pushed += page => Enable(page);
             }

@@ -160,10 +160,10 @@ namespace XamarinValidator.Tests
             var identifier = device.GetIdentifier();
             Assert.Equal(identifier, device.GetIdentifier());
             Assert.Matches("^[0-9A-F]{8}-[0-9A-F]{4}-[0-9A-F]{4}-[0-9A-F]{4}-[0-9A-F]{12}$", identifier);
-            Environment.SetEnvironmentVariable("DEVICE_IMEI", "490154203237518");
-            var otherImei = device.GetIdentifier();
-            Environment.SetEnvironmentVariable("DEVICE_IMEI", null);
-            Assert.NotEqual(identifier, otherImei);
+            Environment.SetEnvironmentVariable("DEVICE_ANDROID_ID", "5a2c0e1f9b3d7a11");
+            var otherDevice = device.GetIdentifier();
+            Environment.SetEnvironmentVariable("DEVICE_ANDROID_ID", null);
+            Assert.NotEqual(identifier, otherDevice);
 
             Environment.SetEnvironmentVariable("DEVICE_SDK", "29");
             try
