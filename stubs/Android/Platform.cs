@@ -4,7 +4,6 @@
 // have one, and gets its Appearing; alerts are kept for the device to show and answer.
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;

@@ -29,11 +29,13 @@ namespace Device
             Console.WriteLine("Commands: " + Help);
             phone.Start();
             string shown = null;
+            var printing = new object();
             var watcher = new Timer(_ =>
             {
                 var screen = phone.Screen;
-                if (screen != shown)
-                    Console.WriteLine("----------\n" + (shown = screen));
+                lock (printing)
+                    if (screen != shown)
+                        Console.WriteLine("----------\n" + (shown = screen));
             }, null, 300, 300);
             string line;
             while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
@@ -43,8 +45,9 @@ namespace Device
                 var reply = phone.Run(line.Trim());
                 if (reply != null)
                     Console.WriteLine("> " + reply);
-                lock (watcher)
-                    Console.WriteLine("----------\n" + (shown = phone.Settle()));
+                var settled = phone.Settle();
+                lock (printing)
+                    Console.WriteLine("----------\n" + (shown = settled));
             }
         }
 

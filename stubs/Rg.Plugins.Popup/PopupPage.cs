@@ -135,7 +135,7 @@ namespace Rg.Plugins.Popup
                 return false;
             }
             if (top.SendBackButtonPressed())
-                PopupNavigation.PopAsync(top);
+                _ = PopupNavigation.PopAsync(top);
             return true;
         }
     }
