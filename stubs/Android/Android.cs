@@ -130,7 +130,6 @@ namespace Android.Content.PM
 {
     public enum ScreenOrientation
     {
-        Unspecified = -1,
         Portrait = 1,
     }
 }
@@ -289,10 +288,7 @@ namespace Android.Views
     {
         public View(Context context)
         {
-            Context = context;
         }
-
-        public Context Context { get; }
     }
 }
 

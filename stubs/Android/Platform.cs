@@ -35,8 +35,6 @@ namespace Xamarin.Forms
 
     public static class Forms
     {
-        public static bool IsInitialized { get; private set; }
-
         public static void Init(Context activity, Bundle bundle)
         {
             Looper.Prepare();
@@ -44,7 +42,6 @@ namespace Xamarin.Forms
             Device.Info = new AndroidDeviceInfo();
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
             Platform.Android.Platform.RegisterRenderers();
-            IsInitialized = true;
         }
 
         class AndroidDeviceInfo : DeviceInfo
@@ -116,7 +113,6 @@ namespace Xamarin.Forms.Platform.Android
 
     public interface IVisualElementRenderer : IDisposable
     {
-        VisualElement Element { get; }
         global::Android.Views.View View { get; }
         void SetElement(VisualElement element);
     }
@@ -133,8 +129,6 @@ namespace Xamarin.Forms.Platform.Android
         public TView Element { get; private set; }
 
         public TNativeView Control { get; private set; }
-
-        VisualElement IVisualElementRenderer.Element => Element;
 
         global::Android.Views.View IVisualElementRenderer.View => Control;
 
