@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Diagnostics;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using Android.App;
@@ -66,6 +68,25 @@ namespace XamarinValidator.Tests
             Assert.Contains("[#FF6C7A89] 0 | ✔ | AAAA-BBBB-CCCC-0001 | Kommunikationsfehler", screen);
             WaitForLog("playing App_ScanSound.wav");
             WaitForLog("playing App_DiscountSound.wav");
+        }
+
+        [Fact]
+        public void ThePageAnswersWhileTheServerHasNotYetAnswered()
+        {
+            var silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            try
+            {
+                var phone = Start("Activation=True", "PeerUrl=https://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port);
+                phone.Run("tap Tickets validieren");
+                var watch = Stopwatch.StartNew();
+                phone.Do("back", "<Datenschutz>");
+                Assert.True(watch.ElapsedMilliseconds < 5000, "the main thread was blocked for " + watch.ElapsedMilliseconds + " ms");
+            }
+            finally
+            {
+                silent.Stop();
+            }
         }
     }
 

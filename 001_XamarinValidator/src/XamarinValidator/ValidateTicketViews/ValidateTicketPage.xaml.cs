@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 using XamarinValidator.Helpers;
 using XamarinValidator.Services;
@@ -102,14 +103,14 @@ namespace XamarinValidator.ValidateTicketViews
                     Analytics.TrackEvent("Statistics - used license: " + Settings.ActivationKeySettings + " for user '" + Settings.PeerUrlSettings + "' wiht device: '" + Settings.DeviceIdentifierSettings + "'");
                 }
 
-                Device.BeginInvokeOnMainThread(() =>
+                Device.BeginInvokeOnMainThread(async () =>
                 {
                     try
                     {
-                        // This spins until the service has set isServerCompatible. It runs inside
-                        // the main-thread callback, so the UI stays blocked until the flag is set.
+                        // This waits until the service has set isServerCompatible. Each turn gives
+                        // the main thread back, so the UI and the service's completion keep running.
                         // Any exception from the calls below is discarded by the empty catch.
-                        while (tsc.isServerCompatible == null) { }   //!< wait for result from server
+                        while (tsc.isServerCompatible == null) { await Task.Delay(50); }   //!< wait for result from server
 
                         // The performance filter is loaded only when the server reports itself
                         // compatible. Otherwise the picker stays disabled, as declared in XAML,
