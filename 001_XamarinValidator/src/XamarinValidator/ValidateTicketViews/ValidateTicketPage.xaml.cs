@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using XamarinValidator.Helpers;
@@ -55,7 +56,7 @@ namespace XamarinValidator.ValidateTicketViews
         private string encryptionKey = Settings.EncryptionKeySettings;
         private string accessKey;
         PlaySounds playAudio = new PlaySounds();
-        bool lockListFromModification;
+        readonly object lockListFromModification = new object();
         #endregion
 
         #region --Konstruktor--
@@ -188,11 +189,9 @@ namespace XamarinValidator.ValidateTicketViews
             string blockLabel, string rowLabel, string rowNumber, string seatLabel, string seatNumber,
             string discount, string discountdescription, bool? checkDiscount, string data, string color)
             {
-                // This is a busy-wait flag shared with NewBarcodeScanned. It keeps a result update
-                // and a new insert from changing the tickets collection at the same moment.
-                while (lockListFromModification) { }    //!< wait if list is currently updated (in this thread or another) 
-
-                lockListFromModification = true;        //!< lock list from concurrent accesses/modifications
+                // This lock is shared with NewBarcodeScanned. It keeps a result update and a new
+                // insert from changing the tickets collection at the same moment.
+                Monitor.Enter(lockListFromModification);    //!< wait if list is currently updated in another thread, then lock list from concurrent accesses/modifications
 
                 if (!string.IsNullOrEmpty(scannedCode))
                 {
@@ -301,7 +300,7 @@ namespace XamarinValidator.ValidateTicketViews
                     });
                 }
 
-                lockListFromModification = false;       //!< release lock
+                Monitor.Exit(lockListFromModification);       //!< release lock
             }
 
             public void NewBarcodeScanned(String barcode)
@@ -335,13 +334,12 @@ namespace XamarinValidator.ValidateTicketViews
                                 // This waits for any running UpdateList to finish before the new
                                 // entry is inserted at index 0, so the list is not changed while
                                 // that loop walks it by index.
-                                while (lockListFromModification) { }    //!< wait if list is currently updated (in this thread or another) 
-                                lockListFromModification = true;        //!< lock list from concurrent accesses/modifications
+                                Monitor.Enter(lockListFromModification);    //!< wait if list is currently updated in another thread, then lock list from concurrent accesses/modifications
 
                                 tickets.Insert(0, newTickedEntry);
                                 TicketList.ScrollTo(newTickedEntry, ScrollToPosition.Start, true);
 
-                                lockListFromModification = false;       //!< release lock
+                                Monitor.Exit(lockListFromModification);       //!< release lock
 
                                 try
                                 {
