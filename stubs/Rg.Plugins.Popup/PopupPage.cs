@@ -24,6 +24,11 @@ namespace Rg.Plugins.Popup.Pages
         /// </summary>
         protected virtual bool OnBackgroundClicked() => true;
 
+        /// <summary>
+        /// false lets the popup close on the back button; true means the page handled it.
+        /// </summary>
+        protected override bool OnBackButtonPressed() => false;
+
         internal Task AppearingAnimationEnd() => OnAppearingAnimationEndAsync();
 
         internal Task DisappearingAnimationBegin() => OnDisappearingAnimationBeginAsync();
@@ -121,8 +126,8 @@ namespace Rg.Plugins.Popup
         public static void Init(object context) => PopupNavigation.Clear();
 
         /// <summary>
-        /// The top popup gets the back press; it closes when its handler returns true. Without a
-        /// popup the given default runs.
+        /// The top popup gets the back press; it closes unless its handler returns true (handled).
+        /// Without a popup the given default runs.
         /// </summary>
         public static bool SendBackPressed(Action backPressedHandler = null)
         {
@@ -132,7 +137,7 @@ namespace Rg.Plugins.Popup
                 backPressedHandler?.Invoke();
                 return false;
             }
-            if (top.SendBackButtonPressed())
+            if (!top.SendBackButtonPressed())
                 _ = PopupNavigation.PopAsync(top);
             return true;
         }

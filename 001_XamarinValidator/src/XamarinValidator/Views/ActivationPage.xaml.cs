@@ -121,10 +121,13 @@ namespace XamarinValidator.Views
             return false;
         }
 
+        /// <summary>
+        /// true marks the back press as handled, so CloseAllPopup closes the popup and not the plugin too.
+        /// </summary>
         protected override bool OnBackButtonPressed()
         {
             CloseAllPopup();
-            return false;
+            return true;
         }
 
         private async void CloseAllPopup()
