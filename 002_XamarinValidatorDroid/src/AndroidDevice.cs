@@ -14,15 +14,16 @@ namespace XamarinValidator.Droid
 {
     public class AndroidDevice : IDevice
     {
+        static readonly string randomSerial = UUID.RandomUUID().ToString().ToUpper();
+
         public string GetIdentifier()
         {
             string serial;
 
-            // On API 29 and above a new random UUID is returned on every call, so the value is not
-            // stable across calls.
+            // On API 29 and above one random UUID is made per process and returned on every call.
             if ((int)Build.VERSION.SdkInt >= 29) // VERSION_CODES.Q
             {
-                serial = UUID.RandomUUID().ToString().ToUpper();
+                serial = randomSerial;
             }
             else
             {
@@ -47,9 +48,8 @@ namespace XamarinValidator.Droid
                 // the SIM serial hash is ORed into it.
                 string androidId = Settings.Secure.GetString(Application.Context.ApplicationContext.ContentResolver,
                     Settings.Secure.AndroidId);
-                // A negative SIM serial hash sign-extends when widened, so it sets the upper 32
-                // bits as well.
-                UUID deviceUuid = new UUID(androidId.GetHashCode(), (long)imei.GetHashCode() << 32 | simserial.GetHashCode());
+                // The SIM serial hash is widened unsigned, so it fills only the lower 32 bits.
+                UUID deviceUuid = new UUID(androidId.GetHashCode(), (long)imei.GetHashCode() << 32 | (uint)simserial.GetHashCode());
                 serial = deviceUuid.ToString().ToUpper();
             }
 

@@ -168,7 +168,7 @@ namespace XamarinValidator.Tests
             Environment.SetEnvironmentVariable("DEVICE_SDK", "29");
             try
             {
-                Assert.NotEqual(device.GetIdentifier(), device.GetIdentifier());
+                Assert.Equal(device.GetIdentifier(), new AndroidDevice().GetIdentifier());
                 Assert.Matches("^[0-9A-F]{8}-[0-9A-F]{4}-4[0-9A-F]{3}-[89AB][0-9A-F]{3}-[0-9A-F]{12}$", device.GetIdentifier());
             }
             finally
