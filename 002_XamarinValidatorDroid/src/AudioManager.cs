@@ -34,6 +34,7 @@ namespace XamarinValidator.Droid
                 player.Reset();
                 player.Release();
                 player = new Android.Media.MediaPlayer();
+                player.Completion += finishPlayback;
 
                 var FileDescriptor = assets.OpenFd(filePath);
                 player.SetDataSource(FileDescriptor.FileDescriptor, FileDescriptor.StartOffset, FileDescriptor.Length);
