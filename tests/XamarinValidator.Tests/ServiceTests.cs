@@ -35,7 +35,7 @@ namespace XamarinValidator.Tests
         {
             var service = Service();
             SmartDevicePerformance[] handedOn = null;
-            service.GetPrformancesForDeviceCompleted += performances => handedOn = performances;
+            service.GetPerformancesForDeviceCompleted += performances => handedOn = performances;
 
             foreach (var args in new[]
             {

@@ -11,14 +11,14 @@ namespace XamarinValidator.Services
     /// </summary>
     public class TicketserverConnectionService
     {
-        public delegate void GetPrformancesForDeviceEvent(SmartDevicePerformance[] performances);
+        public delegate void GetPerformancesForDeviceEvent(SmartDevicePerformance[] performances);
         public delegate void ValidateTicketCodeEvent(ValidateTicketCodeCompletedEventArgs e);
         public delegate void ValidateSeatAllocationEvent(ValidateSeatAllocationCompletedEventArgs e);
         public delegate void RegisterSmartDeviceEvent();
 
         public event ValidateTicketCodeEvent ValidateTicketCodeCompleted;
         public event RegisterSmartDeviceEvent RegisterSmartDeviceCompleted;
-        public event GetPrformancesForDeviceEvent GetPrformancesForDeviceCompleted;
+        public event GetPerformancesForDeviceEvent GetPerformancesForDeviceCompleted;
 
         public event ValidateSeatAllocationEvent ValidateSeatAllocationCompleted;
 
@@ -109,11 +109,11 @@ namespace XamarinValidator.Services
             // never get null.
             if (e.Error == null && e.Result != null && e.Result.Length > 0)
             {
-                GetPrformancesForDeviceCompleted.Invoke(e.Result);
+                GetPerformancesForDeviceCompleted.Invoke(e.Result);
             }
             else
             {
-                GetPrformancesForDeviceCompleted.Invoke(new SmartDevicePerformance[0]);
+                GetPerformancesForDeviceCompleted.Invoke(new SmartDevicePerformance[0]);
             }
         }
 

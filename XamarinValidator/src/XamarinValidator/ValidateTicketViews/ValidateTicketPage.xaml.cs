@@ -72,7 +72,7 @@ namespace XamarinValidator.ValidateTicketViews
 
             tsc.ValidateTicketCodeCompleted += ValidationCompletion;  //!< Subscription for the completion Method of the validation Webservice
 
-            tsc.GetPrformancesForDeviceCompleted += GetPerformancesCompletion;
+            tsc.GetPerformancesForDeviceCompleted += GetPerformancesCompletion;
 
             PerformancePicker.SelectedIndexChanged += PerformancePickerSelectionChanged;
 
@@ -80,11 +80,10 @@ namespace XamarinValidator.ValidateTicketViews
             // Compatibility upgrade of the validation webservice
             tsc.ValidateSeatAllocationCompleted += ValidationCompletionOld;  //!< Subscription for the completion Method of the validation Webservice
 
-            var deviceNameDependencyService = DependencyService.Get<ICrypto>();
             // The access key sent with every service call is the SHA1 of device identifier, device
             // name and encryption key joined in that order. Changing the order or any part gives a
             // different key.
-            accessKey = deviceNameDependencyService.getSHA1(deviceIdentifier + deviceName + encryptionKey);       //!< sha1 deviceID + deviceName + encryptionKey
+            accessKey = DependencyService.Get<ICrypto>().getSHA1(deviceIdentifier + deviceName + encryptionKey);       //!< sha1 deviceID + deviceName + encryptionKey
         }
         #endregion
 
@@ -325,19 +324,19 @@ namespace XamarinValidator.ValidateTicketViews
                             {
                                 CodeLabel.Text = result.ToString();  //!< aktualisiert das gescannte Code-Label
 
-                                TicketItem newTickedEntry = new TicketItem { Code = result.ToString(), Validationstatus = "noch nicht validiert", TimeStamp = DateTime.Now };
-                                newTickedEntry.TopLeft = newTickedEntry.Code;
-                                newTickedEntry.BottomLeft = newTickedEntry.Validationstatus;
-                                newTickedEntry.Color = "#e5e5e5";
-                                newTickedEntry.IsActive = true;
+                                TicketItem newTicketEntry = new TicketItem { Code = result.ToString(), Validationstatus = "noch nicht validiert", TimeStamp = DateTime.Now };
+                                newTicketEntry.TopLeft = newTicketEntry.Code;
+                                newTicketEntry.BottomLeft = newTicketEntry.Validationstatus;
+                                newTicketEntry.Color = "#e5e5e5";
+                                newTicketEntry.IsActive = true;
 
                                 // This waits for any running UpdateList to finish before the new
                                 // entry is inserted at index 0, so the list is not changed while
                                 // that loop walks it by index.
                                 Monitor.Enter(lockListFromModification);    //!< wait if list is currently updated in another thread, then lock list from concurrent accesses/modifications
 
-                                tickets.Insert(0, newTickedEntry);
-                                TicketList.ScrollTo(newTickedEntry, ScrollToPosition.Start, true);
+                                tickets.Insert(0, newTicketEntry);
+                                TicketList.ScrollTo(newTicketEntry, ScrollToPosition.Start, true);
 
                                 Monitor.Exit(lockListFromModification);       //!< release lock
 
@@ -407,7 +406,7 @@ namespace XamarinValidator.ValidateTicketViews
                 {
                     if (e.Result != null)
                     {
-                        SmartDeviceValidationState uiValidationResult = (SmartDeviceValidationState)e.Result;
+                        SmartDeviceValidationState uiValidationResult = e.Result;
                         switch (uiValidationResult.ValidationState)
                         {
                             case TransferModels.SmartDeviceValidationResultType.Valid:
