@@ -13,7 +13,7 @@ namespace XamarinValidator.Views
         public SettingsPage()
         {
             InitializeComponent();
-            DeletePeerButton.Clicked += OnDeletePeerButtonClicket;
+            DeletePeerButton.Clicked += OnDeletePeerButtonClicked;
 
             ScanToneSwitch.OnChanged += ScanToneSwitch_OnChanged;
             WarningToneSwitch.OnChanged += WarningToneSwitch_OnChanged;
@@ -62,7 +62,7 @@ namespace XamarinValidator.Views
             // XAML prefix (e.g. "Scans: ") plus the value. A second call would append again,
             // giving "Scans: 1212".
             ScancountLabel.Text = ScancountLabel.Text + Settings.ScannedTicketsCounterSettings;
-            AvarageScanPerformanceLabel.Text = AvarageScanPerformanceLabel.Text + Settings.AverageValidationTimeInMillisecondSettings + "ms";
+            AverageScanPerformanceLabel.Text = AverageScanPerformanceLabel.Text + Settings.AverageValidationTimeInMillisecondSettings + "ms";
             LicenseCodeLabel.Text = LicenseCodeLabel.Text + Settings.ActivationKeySettings;
         }
         void ScanToneSwitch_OnChanged(object sender, ToggledEventArgs e)
@@ -81,7 +81,7 @@ namespace XamarinValidator.Views
         {
             Settings.WrongSoundSettings = WrongToneSwitch.On;
         }
-        void OnDeletePeerButtonClicket(object sender, EventArgs e)
+        void OnDeletePeerButtonClicked(object sender, EventArgs e)
         {
             // Clearing the value to null makes UpdateLabels take its empty branch and show the
             // same "not linked" text as here.
