@@ -21,7 +21,7 @@ namespace XamarinValidator.Droid
             string serial;
 
             // On API 29 and above one random UUID is made per process and returned on every call.
-            if ((int)Build.VERSION.SdkInt >= 29) // VERSION_CODES.Q
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Q)
             {
                 serial = randomSerial;
             }

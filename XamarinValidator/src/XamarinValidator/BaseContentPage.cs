@@ -8,8 +8,7 @@ namespace XamarinValidator
         {
             // Throws at construction if the application resources lack a "defaultPageStyle" entry
             // or it is not a Style.
-            Style defaultPageStyle = (Style)Xamarin.Forms.Application.Current.Resources["defaultPageStyle"];
-            base.Style = defaultPageStyle;
+            base.Style = (Style)Xamarin.Forms.Application.Current.Resources["defaultPageStyle"];
         }
     }
 }

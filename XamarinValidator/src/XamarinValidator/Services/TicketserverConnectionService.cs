@@ -32,19 +32,18 @@ namespace XamarinValidator.Services
         /// </summary>
         private static BasicHttpBinding CreateBasicHttpsConnection()
         {
-            BasicHttpBinding _binding;
-            _binding = new BasicHttpBinding
+            var binding = new BasicHttpBinding
             {
                 Name = "basicHttpsBinding",
                 MaxBufferSize = int.MaxValue,
                 MaxReceivedMessageSize = int.MaxValue
             };
-            _binding.Security.Mode = BasicHttpSecurityMode.Transport;
+            binding.Security.Mode = BasicHttpSecurityMode.Transport;
             var TimeOut = new TimeSpan(0, 0, 20);
-            _binding.SendTimeout = TimeOut;
-            _binding.OpenTimeout = TimeOut;
-            _binding.ReceiveTimeout = TimeOut;
-            return _binding;
+            binding.SendTimeout = TimeOut;
+            binding.OpenTimeout = TimeOut;
+            binding.ReceiveTimeout = TimeOut;
+            return binding;
 
 
         }

@@ -23,7 +23,7 @@ namespace ixdefen.Views.ValidateTicketViews
             Status.TextColor = Color.FromHex(item.Color);
             Message.Text = item.Message;
             Data.Text = item.Data;
-            CloseButton.BackgroundColor = Color.FromHex(item.Color);;
+            CloseButton.BackgroundColor = Color.FromHex(item.Color);
 
         }
         private void CloseButtonClicked(object sender, EventArgs e)
